@@ -1,4 +1,3 @@
-using KJGrid_2_0;
 using System.Drawing;
 
 namespace GeneratorKontBankowych

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using ADODB;
-using KJGrid_2_0;
 
 
 using ZestManLib;
