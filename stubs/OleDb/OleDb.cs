@@ -3,7 +3,6 @@
 using System;
 using System.Data;
 using System.Data.Common;
-using System.Text;
 using System.Text.RegularExpressions;
 using MySqlConnector;
 
@@ -18,6 +17,8 @@ namespace System.Data.OleDb
 			DbConnectionStringBuilder builder = new DbConnectionStringBuilder { ConnectionString = connectionString };
 			builder.Remove("Provider");
 			builder.Remove("Current Language");
+			// T-SQL's @variables go to the server as they stand
+			builder["Allow User Variables"] = true;
 			Inner = new MySqlConnection(builder.ConnectionString);
 			ConnectionString = connectionString;
 		}
@@ -74,32 +75,48 @@ namespace System.Data.OleDb
 			set { transaction = value; inner.Transaction = value == null ? null : value.Inner; }
 		}
 		
-		public object ExecuteScalar() { return Prepare().ExecuteScalar(); }
-		public int ExecuteNonQuery() { return Prepare().ExecuteNonQuery(); }
-		public OleDbDataReader ExecuteReader() { return new OleDbDataReader(Prepare().ExecuteReader()); }
+		public object ExecuteScalar() { return Prepare() ? inner.ExecuteScalar() : null; }
+		public int ExecuteNonQuery() { return Prepare() ? inner.ExecuteNonQuery() : -1; }
+		public OleDbDataReader ExecuteReader() { Prepare(); return new OleDbDataReader(inner.ExecuteReader()); }
 		public void Dispose() { inner.Dispose(); }
 		
-		private MySqlCommand Prepare()
+		/// <summary>Sets the statement to run; false when a T-SQL IF without ELSE leaves nothing to run.</summary>
+		private bool Prepare()
 		{
-			inner.CommandText = Rewrite(CommandText);
-			return inner;
+			string sql = Rewrite(CommandText);
+			string[] branches = SplitIf(sql);
+			if (branches != null)
+			{
+				// MariaDB refuses DROP PROCEDURE inside IF ... END IF, so the condition is asked first
+				inner.CommandText = "SELECT CASE WHEN " + branches[0] + " THEN 1 ELSE 0 END";
+				sql = Convert.ToInt32(inner.ExecuteScalar()) == 1 ? branches[1] : branches[2];
+				if (sql == null)
+					return false;
+			}
+			inner.CommandText = sql;
+			return true;
 		}
 		
-		private static readonly Regex Statement = new Regex(@"^(DROP|INSERT|UPDATE|DELETE|CREATE|SET)\b", RegexOptions.IgnoreCase);
-		private static readonly Regex Else = new Regex(@"^ELSE\b", RegexOptions.IgnoreCase);
-		
-		/// <summary>The T-SQL that MariaDB in sql_mode=MSSQL doesn't take, in MariaDB's words.</summary>
-		internal static string Rewrite(string sql)
+		/// <summary>ISNULL, [name ] and dbo., which MariaDB in sql_mode=MSSQL doesn't take, in MariaDB's words.</summary>
+		private static string Rewrite(string sql)
 		{
 			sql = Regex.Replace(sql, @"\bISNULL\s*\(", "IFNULL(", RegexOptions.IgnoreCase);
 			sql = Regex.Replace(sql, @"\[([^\]]*?)\s+\]", "[$1]");
-			sql = Regex.Replace(sql, @"\bdbo\.", "", RegexOptions.IgnoreCase);
-			
-			Match match = Regex.Match(sql, @"^\s*IF\b", RegexOptions.IgnoreCase);
+			return Regex.Replace(sql, @"\bdbo\.", "", RegexOptions.IgnoreCase);
+		}
+		
+		private static readonly Regex If = new Regex(@"^\s*IF\b", RegexOptions.IgnoreCase);
+		private static readonly Regex Statement = new Regex(@"^(DROP|INSERT|UPDATE|DELETE|CREATE|SET)\b", RegexOptions.IgnoreCase);
+		private static readonly Regex Else = new Regex(@"^ELSE\b", RegexOptions.IgnoreCase);
+		
+		/// <summary>T-SQL's IF cond stmt [ELSE stmt] as { cond, stmt, stmt or null }; null for other SQL.</summary>
+		private static string[] SplitIf(string sql)
+		{
+			Match match = If.Match(sql);
 			if (!match.Success)
-				return sql;
+				return null;
 			
-			// IF cond stmt [ELSE stmt]: the statement starts, and ELSE stands, outside brackets and quotes
+			// The statement starts, and ELSE stands, outside brackets and quotes
 			int then = -1, otherwise = -1, depth = 0;
 			bool quoted = false;
 			for (int i = match.Length; i < sql.Length && otherwise < 0; i++)
@@ -113,7 +130,7 @@ namespace System.Data.OleDb
 					depth++;
 				else if (c == ')')
 					depth--;
-				else if (depth == 0 && (i == 0 || !char.IsLetterOrDigit(sql[i - 1]) && sql[i - 1] != '_'))
+				else if (depth == 0 && !char.IsLetterOrDigit(sql[i - 1]) && sql[i - 1] != '_')
 				{
 					if (then < 0 && Statement.IsMatch(sql.Substring(i)))
 						then = i;
@@ -122,14 +139,9 @@ namespace System.Data.OleDb
 				}
 			}
 			if (then < 0)
-				return sql;
-			
-			StringBuilder result = new StringBuilder(sql.Substring(0, then)).Append("THEN ");
-			if (otherwise < 0)
-				result.Append(sql.Substring(then).Trim()).Append(";");
-			else
-				result.Append(sql.Substring(then, otherwise - then).Trim()).Append("; ELSE ").Append(sql.Substring(otherwise + 4).Trim()).Append(";");
-			return result.Append(" END IF").ToString();
+				return null;
+			return new[] { sql.Substring(match.Length, then - match.Length), otherwise < 0 ? sql.Substring(then) : sql.Substring(then, otherwise - then),
+				otherwise < 0 ? null : sql.Substring(otherwise + 4) };
 		}
 	}
 	

@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -144,6 +147,49 @@ namespace GeneratorKontBankowych.Tests
 				Assert.False(list.Enabled);
 				form.Close();
 			});
+		}
+		
+		[Fact]
+		public void AutomaticGenerationScriptsInTheResourceParseAsTSql()
+		{
+			System.Resources.ResourceManager manager = new System.Resources.ResourceManager("GeneratorKontBankowych.myResource", typeof(frmParametry).Assembly);
+			TSqlParser parser = new TSql160Parser(true);
+			foreach (string name in new[] { "CreateTrigger", "CreateProcedure" })
+			{
+				IList<ParseError> errors;
+				TSqlScript script = (TSqlScript)parser.Parse(new StringReader(Encoding.UTF8.GetString((byte[])manager.GetObject(name))), out errors);
+				Assert.Empty(errors.Select(e => name + " " + e.Line + ": " + e.Message));
+				TSqlStatement statement = Assert.Single(Assert.Single(script.Batches).Statements);
+				if (name == "CreateTrigger")
+					Assert.Equal("tr_DokKhGenerateIBAN", ((CreateTriggerStatement)statement).Name.BaseIdentifier.Value);
+				else
+					Assert.Equal("spGenerateIBAN", ((CreateProcedureStatement)statement).ProcedureReference.Name.BaseIdentifier.Value);
+			}
+			Assert.Contains("'" + DataInterface.AppId + "'", Encoding.UTF8.GetString((byte[])manager.GetObject("CreateProcedure")));
+		}
+		
+		[Fact]
+		public void AutomaticGenerationButtonRemovesWhatTheDatabaseHoldsAndItsCaptionFollows()
+		{
+			Db.Reset();
+			Db.Scalar("CREATE PROCEDURE spGenerateIBAN(A_Id INT) SELECT A_Id");
+			Db.Scalar("CREATE TRIGGER tr_DokKhGenerateIBAN AFTER INSERT ON dok__Dokument FOR EACH ROW DO 0");
+			List<string> shown = null;
+			WithParametry(form =>
+			{
+				Button button = Ui.Get<Button>(form, "cmdAuto");
+				Assert.Equal("Usunięcie automatycznego generowania rachunków", button.Text);
+				button.PerformClick();
+				Assert.Equal("Dodanie automatycznego generowania rachunków", button.Text);
+				Assert.Equal("0", Db.Scalar("SELECT CONCAT_WS('|', COUNT(*)) FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA = DATABASE() AND ROUTINE_NAME = 'spGenerateIBAN'"));
+				Assert.Equal("0", Db.Scalar("SELECT CONCAT_WS('|', COUNT(*)) FROM information_schema.TRIGGERS WHERE TRIGGER_SCHEMA = DATABASE()"));
+				
+				// The T-SQL of the install path cannot run on the stand-in: the server's syntax error is shown
+				shown = Ui.Answer(button.PerformClick, Ui.Reply(DialogResult.OK));
+				Assert.Equal("Dodanie automatycznego generowania rachunków", button.Text);
+				form.Close();
+			});
+			Assert.Contains("SQL syntax", Assert.Single(shown));
 		}
 	}
 }
