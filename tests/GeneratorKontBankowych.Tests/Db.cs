@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using MySqlConnector;
 
 namespace GeneratorKontBankowych.Tests
@@ -37,6 +39,23 @@ namespace GeneratorKontBankowych.Tests
 				connection.Open();
 				return Run(connection, sql);
 			}
+		}
+		
+		/// <summary>The query's rows, each as its values joined by '|'.</summary>
+		public static List<string> Rows(string sql)
+		{
+			List<string> rows = new List<string>();
+			using (MySqlConnection connection = new MySqlConnection(Server + "Database=" + Name))
+			{
+				connection.Open();
+				using (MySqlCommand command = new MySqlCommand(sql, connection))
+				using (MySqlDataReader reader = command.ExecuteReader())
+				{
+					while (reader.Read())
+						rows.Add(string.Join("|", Enumerable.Range(0, reader.FieldCount).Select(reader.GetValue)));
+				}
+			}
+			return rows;
 		}
 		
 		static object Run(MySqlConnection connection, string sql)

@@ -13,8 +13,13 @@ namespace GeneratorKontBankowych.Tests
 		
 		public static T Get<T>(object target, string name)
 		{
-			FieldInfo field = target.GetType().GetField(name, All);
-			return (T)(field != null ? field.GetValue(target) : target.GetType().GetProperty(name, All).GetValue(target));
+			for (Type type = target.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, All);
+				if (field != null)
+					return (T)field.GetValue(target);
+			}
+			return (T)target.GetType().GetProperty(name, All).GetValue(target);
 		}
 		
 		public static object Call(object target, string method, params object[] args)
@@ -29,6 +34,7 @@ namespace GeneratorKontBankowych.Tests
 			List<string> shown = new List<string>();
 			Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
 			HashSet<Form> handled = new HashSet<Form>();
+			Exception failed = null;
 			using (Timer timer = new Timer { Interval = 50 })
 			{
 				timer.Tick += delegate
@@ -39,11 +45,22 @@ namespace GeneratorKontBankowych.Tests
 					handled.Add(form);
 					FieldInfo text = form.GetType().GetField("msgbox_text", All);
 					shown.Add(form.Text + (text != null ? ": " + text.GetValue(form) : ""));
-					queue.Dequeue()(form);
+					try
+					{
+						queue.Dequeue()(form);
+					}
+					catch (Exception e)
+					{
+						// A failed step still closes its window, so that the test ends
+						failed = failed ?? e;
+						form.DialogResult = DialogResult.Cancel;
+					}
 				};
 				timer.Start();
 				action();
 			}
+			if (failed != null)
+				throw new Exception("A step failed: " + failed.Message, failed);
 			return shown;
 		}
 		
