@@ -65,14 +65,16 @@ namespace Sirius
 			if (myHit.Type != DataGrid.HitTestType.ColumnHeader || this.TableStyles.Count == 0)
 				return;
 			
+			GridColumnStylesCollection myColumns = this.TableStyles[0].GridColumnStyles;
+			if (myColumns[myHit.Column].HeaderText.Length == 0)
+				return;
+			
 			int myNumber = 0;
-			for (int i = 0; i <= myHit.Column && i < this.TableStyles[0].GridColumnStyles.Count; i++)
+			for (int i = 0; i <= myHit.Column; i++)
 			{
-				if (this.TableStyles[0].GridColumnStyles[i].HeaderText.Length > 0)
+				if (myColumns[i].HeaderText.Length > 0)
 					myNumber++;
 			}
-			if (myNumber == 0 || this.TableStyles[0].GridColumnStyles[myHit.Column].HeaderText.Length == 0)
-				return;
 			
 			this.SortAscent = myNumber == this.SortedColumn ? !this.SortAscent : true;
 			this.SortedColumn = myNumber;
