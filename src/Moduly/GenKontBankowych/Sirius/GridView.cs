@@ -55,6 +55,7 @@ namespace Sirius
 			DataGridColumnStyle myColumn = GetSortColumn(this.SortedColumn);
 			if (myColumn != null && this.dataView != null)
 				this.dataView.Sort = myColumn.MappingName + (this.SortAscent ? " ASC" : " DESC");
+			this.Invalidate();
 		}
 		
 		protected override void OnMouseDown(MouseEventArgs e)
