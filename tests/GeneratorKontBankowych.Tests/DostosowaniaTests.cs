@@ -100,11 +100,16 @@ namespace GeneratorKontBankowych.Tests
 			WithParametry(form => { Select(form, 1, "77", 0, "VIP"); Ui.Get<Button>(form, "cmdCancel").PerformClick(); });
 			Assert.Equal("0", Settings());
 			
-			WithParametry(form => { Select(form, 1, "0012", 0, "VIP", "Eksport"); Ui.Get<Button>(form, "cmdOK").PerformClick(); });
+			WithParametry(form => { Select(form, 1, "0012", 0, "VIP", "Eksport"); Ui.Get<CheckBox>(form, "checkCechy").Checked = true; Ui.Get<Button>(form, "cmdOK").PerformClick(); });
 			Assert.Equal("1|-1|10201026|0012|0|PKO BP|[3][2]", Settings());
 			
 			WithParametry(form => { Select(form, 3, "5", 1); Ui.Get<Button>(form, "cmdOK").PerformClick(); });
 			Assert.Equal("1|-1|11401010|5|1|mBank|-1", Settings());
+			
+			// Unticked "Tylko kontrahenci o przypisanych cechach" stores no features, and shows unticked again
+			WithParametry(form => { Select(form, 3, "5", 1, "VIP"); Ui.Get<CheckBox>(form, "checkCechy").Checked = false; Ui.Get<Button>(form, "cmdOK").PerformClick(); });
+			Assert.Equal("1|-1|11401010|5|1|mBank|", Settings());
+			WithParametry(form => { Assert.False(Ui.Get<CheckBox>(form, "checkCechy").Checked); form.Close(); });
 		}
 		
 		[Fact]

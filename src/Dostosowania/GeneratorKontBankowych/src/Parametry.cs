@@ -88,7 +88,7 @@ namespace GeneratorKontBankowych
 							cechy[i] = cechy[i].Trim('[').Trim(']').Trim();
 						}
 						
-						this.checkCechy.Checked = cechy.Length > 0;
+						this.checkCechy.Checked = cechy[0].Length > 0;
 						
 						for (int i = 0; i < this.listCechy.Items.Count; i++)
 						{
@@ -140,7 +140,7 @@ namespace GeneratorKontBankowych
 			string cechy = string.Empty;
 			for (int i = 0; i < this.listCechy.Items.Count; i++)
 			{
-				if (this.listCechy.GetItemChecked(i))
+				if (this.checkCechy.Checked && this.listCechy.GetItemChecked(i))
 				{
 					string cecha = string.Format("[{0}]", ((ComboItem)this.listCechy.Items[i]).Value.ToString());
 					if ((cechy.Length + cecha.Length) > 255)
@@ -150,7 +150,7 @@ namespace GeneratorKontBankowych
 					cechy += cecha;
 				}
 			}
-			if (this.checkCechy.Enabled && string.IsNullOrEmpty(cechy))
+			if (this.checkCechy.Checked && string.IsNullOrEmpty(cechy))
 			{
 				cechy = "-1";
 			}
