@@ -13,8 +13,10 @@ namespace GeneratorKontBankowych
 		
 		public void Wykonaj(IZestawienieComDane pZestawienieComDane)
 		{
-			frmMain form = new frmMain((Connection)pZestawienieComDane.Connection);
-			form.ShowDialog();
+			using (frmMain form = new frmMain((Connection)pZestawienieComDane.Connection))
+			{
+				form.ShowDialog();
+			}
 		}
 	}
 }

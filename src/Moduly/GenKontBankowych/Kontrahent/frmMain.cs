@@ -90,7 +90,7 @@ namespace GeneratorKontBankowych
 			InitializeComponent();
 			string l_Con = "";
 			l_Con = con.ConnectionString;
-			if (!l_Con[l_Con.Length-1].Equals(";"))
+			if (!l_Con[l_Con.Length-1].Equals(';'))
 				l_Con+=";";
 			l_Con+="Connection Timeout=100;Current Language=Polish;";
 			m_Connection = new System.Data.OleDb.OleDbConnection(l_Con);
@@ -322,6 +322,7 @@ namespace GeneratorKontBankowych
 						Top = myWidth;
 					}
 					FrmMainResizeEnd(null, null);
+					myReg.Close();
 				}
 			}
 			catch (Exception err)
@@ -589,7 +590,7 @@ namespace GeneratorKontBankowych
 			{
 				if (this.myResultGrid.dataView[i]["w_IsSelect"].ToString() == "1")
 					myCount++;
-				if (!myAccount && this.myResultGrid.dataView[i]["w_Konto"].ToString().Trim().Length > 0)
+				if (!myAccount && this.myResultGrid.dataView[i]["w_IsSelect"].ToString() == "1" && this.myResultGrid.dataView[i]["w_Konto"].ToString().Trim().Length > 0)
 					myAccount = true;
 				
 				if (myCount > 0 && myAccount)
@@ -623,6 +624,8 @@ namespace GeneratorKontBankowych
 			object myRes = null;
 			int myCountAdd = 0;
 			#endregion
+			try
+			{
 			for (int i = 0; i < this.myResultGrid.dataView.Count; i++)
 			{
 				if (this.myResultGrid.dataView[i]["w_IsSelect"].ToString() != "1")
@@ -757,9 +760,13 @@ namespace GeneratorKontBankowych
 					}
 				}
 			}
-			this.Cursor = l_Cur;
-			this.panelWait.Visible = false;
-			this.m_bProcessing = false;
+			}
+			finally
+			{
+				this.Cursor = l_Cur;
+				this.panelWait.Visible = false;
+				this.m_bProcessing = false;
+			}
 			MnOdswiezClick(null, null);
 			
             #region Wyświetlenie komunikatu końcowego
@@ -1004,6 +1011,7 @@ namespace GeneratorKontBankowych
 			myWidth = (int)(this.Font.GetHeight()*1.25)*gv.RowLines;
 			int.TryParse(myReg.GetValue("RowHeight", myWidth).ToString(), out myWidth);
 			gv.RowHeight = myWidth;
+			myReg.Close();
 				
 			gv.TableStyles.Clear();
 			
@@ -1249,6 +1257,7 @@ namespace GeneratorKontBankowych
 						myReg.SetValue("Width", this.Width);
 						myReg.SetValue("Height", this.Height);
 					}
+					myReg.Close();
 				}
 			}
 			
@@ -1256,7 +1265,10 @@ namespace GeneratorKontBankowych
 			if (myReg == null)
 				myReg = Registry.CurrentUser.CreateSubKey(myLocation);
 			if (myReg != null)
+			{
 				myReg.SetValue("RowHeight", this.myResultGrid.RowHeight);
+				myReg.Close();
+			}
             #endregion
         }
 
