@@ -73,10 +73,10 @@ namespace GeneratorKontBankowych
 						this.txtIdRachunku.Text = reader.GetString(1);
 						
 						index = 0;
-						object aaa = reader.GetValue(2);
-						if (aaa != null && !Convert.IsDBNull(aaa))
+						object tryb = reader.GetValue(2);
+						if (tryb != null && !Convert.IsDBNull(tryb))
 						{
-							if (Int32.TryParse(aaa.ToString(), out index) && index < this.cmbNrIdKontrahenta.Items.Count)
+							if (Int32.TryParse(tryb.ToString(), out index) && index < this.cmbNrIdKontrahenta.Items.Count)
 							{
 								this.cmbNrIdKontrahenta.SelectedIndex = index;
 							}
@@ -157,19 +157,19 @@ namespace GeneratorKontBankowych
 			
 			using (OleDbCommand SQLQuery = this._connection.CreateCommand())
 			{
-				int maxId = 0;
+				int minId = 0;
 				
 				SQLQuery.CommandText = "SELECT MIN(adr_Id) AS w_Id FROM adr__Ewid";
 				object obj = SQLQuery.ExecuteScalar();
 				if (obj != null && !Convert.IsDBNull(obj))
 				{
-					int.TryParse(obj.ToString(), out maxId);
+					int.TryParse(obj.ToString(), out minId);
 				}
-				if (maxId > 0)
+				if (minId > 0)
 				{
-					maxId = 0;
+					minId = 0;
 				}
-				maxId--;
+				minId--;
 				
 				string bankName = ((ComboItem)this.cmbBank.SelectedItem).ValueExt.ToString();
 				int index = bankName.IndexOf(";");
@@ -194,7 +194,7 @@ namespace GeneratorKontBankowych
 				else
 				{
 					SQLQuery.CommandText = "INSERT adr__Ewid (adr_Id, adr_IdObiektu, adr_TypAdresu, adr_Telefon, adr_Faks, adr_Skrytka, adr_Nazwa, adr_NazwaPelna, adr_Symbol)";
-					SQLQuery.CommandText += " VALUES(" + maxId.ToString() + ", " + maxId.ToString() + ", " + maxId.ToString() + ",";
+					SQLQuery.CommandText += " VALUES(" + minId.ToString() + ", " + minId.ToString() + ", " + minId.ToString() + ",";
 					SQLQuery.CommandText += " ?, ?,";
 					SQLQuery.CommandText += " ?, ?, ?, ?)";
 				}
