@@ -1353,9 +1353,7 @@ namespace GeneratorKontBankowych
 			#endregion
 			
 			#region Pierwszy wariant generowania numeru rachunku
-			string myNrBanku = A_strNrBanku;
-			string myIdRachunku = A_strIdRachunku;
-			int myCount = myIdRachunku.Length + A_strNrIdKontrahenta.Length - 16;
+			int myCount = A_strIdRachunku.Length + A_strNrIdKontrahenta.Length - 16;
 			string myNrKontrahenta = string.Empty;
 
 			if (myCount > 0)
@@ -1364,60 +1362,60 @@ namespace GeneratorKontBankowych
 			}
 			else
 			{
-                myNrKontrahenta = A_strNrIdKontrahenta.PadLeft(16 - myIdRachunku.Length, '0');
+                myNrKontrahenta = A_strNrIdKontrahenta.PadLeft(16 - A_strIdRachunku.Length, '0');
 			}
-			string myStrNrBank = myNrBanku + myIdRachunku + myNrKontrahenta + "252100";
-			string myNr = string.Empty, myMod = string.Empty, myResult = string.Empty;
-			decimal myMod2 = 0;
+			string myStrNrBank = A_strNrBanku + A_strIdRachunku + myNrKontrahenta + "252100";
+			string myNr = string.Empty, myResult = string.Empty;
+			decimal myMod = 0;
 			
 			myNr = myStrNrBank.Substring(0, 4);
-			myMod2 = 0;
-			decimal.TryParse(myNr, out myMod2);
-			myMod2 = myMod2 % 97;
-			myResult = myMod2.ToString();
+			myMod = 0;
+			decimal.TryParse(myNr, out myMod);
+			myMod = myMod % 97;
+			myResult = myMod.ToString();
 
 			myNr = myStrNrBank.Substring(4, 4);
-			myMod2 = 0;
-			decimal.TryParse(myResult + myNr, out myMod2); 
-			myMod2 = myMod2 % 97;
-			myResult = myMod2.ToString();
+			myMod = 0;
+			decimal.TryParse(myResult + myNr, out myMod); 
+			myMod = myMod % 97;
+			myResult = myMod.ToString();
 			
 			myNr = myStrNrBank.Substring(8, 4);
-			myMod2 = 0;
-			decimal.TryParse(myResult + myNr, out myMod2);
-			myMod2 = myMod2 % 97;
-			myResult = myMod2.ToString();
+			myMod = 0;
+			decimal.TryParse(myResult + myNr, out myMod);
+			myMod = myMod % 97;
+			myResult = myMod.ToString();
 			
 			myNr = myStrNrBank.Substring(12, 4);
-			myMod2 = 0;
-			decimal.TryParse(myResult + myNr, out myMod2);
-			myMod2 = myMod2 % 97;
-			myResult = myMod2.ToString();
+			myMod = 0;
+			decimal.TryParse(myResult + myNr, out myMod);
+			myMod = myMod % 97;
+			myResult = myMod.ToString();
 			
 			myNr = myStrNrBank.Substring(16, 4);
-			myMod2 = 0;
-			decimal.TryParse(myResult + myNr, out myMod2);
-			myMod2 = myMod2 % 97;
-			myResult = myMod2.ToString();
+			myMod = 0;
+			decimal.TryParse(myResult + myNr, out myMod);
+			myMod = myMod % 97;
+			myResult = myMod.ToString();
 			
 			myNr = myStrNrBank.Substring(20, 4);
-			myMod2 = 0;
-			decimal.TryParse(myResult + myNr, out myMod2);
-			myMod2 = myMod2 % 97;
-			myResult = myMod2.ToString();
+			myMod = 0;
+			decimal.TryParse(myResult + myNr, out myMod);
+			myMod = myMod % 97;
+			myResult = myMod.ToString();
 			
 			myNr = myStrNrBank.Substring(24);
-			myMod2 = 0;
-			decimal.TryParse(myResult + myNr, out myMod2);
-			myMod2 = myMod2 % 97;
-			myResult = myMod2.ToString();
+			myMod = 0;
+			decimal.TryParse(myResult + myNr, out myMod);
+			myMod = myMod % 97;
+			myResult = myMod.ToString();
 			
-			myMod2 = 0;
-			decimal.TryParse(myResult, out myMod2);
-			myResult = (98 - myMod2).ToString();
+			myMod = 0;
+			decimal.TryParse(myResult, out myMod);
+			myResult = (98 - myMod).ToString();
 			myResult = (myResult.Length < 2) ? "0" + myResult : myResult;
 			
-			l_strNrRachunku = myResult + myNrBanku + myIdRachunku + myNrKontrahenta;
+			l_strNrRachunku = myResult + A_strNrBanku + A_strIdRachunku + myNrKontrahenta;
 			#endregion
 			
 			return l_strNrRachunku;
