@@ -850,8 +850,8 @@ namespace GeneratorKontBankowych
 			this.myProgressBar.Visible = true;
 			for (int i = 0; i < myKontrahent.Count; i++)
 			{
-				string myCechy = "";
-				string myCechy2 = "";
+				string myIdCech = "";
+				string myNazwyCech = "";
 				
 				System.Windows.Forms.Application.DoEvents();
 				this.myProgressBar.Value = i + 1;
@@ -890,11 +890,11 @@ namespace GeneratorKontBankowych
 				myCechaKh.RowFilter = "ck_IdKhnt = " + myKontrahent[i]["kh_Id"].ToString();
 				for (int j = 0; j < myCechaKh.Count; j++)
 				{
-					myCechy+=" <" + myCechaKh[j]["ck_IdCecha"].ToString() + ">";
-					myCechy2+=", " + myCechaKh[j]["ckh_Nazwa"].ToString();
+					myIdCech+=" <" + myCechaKh[j]["ck_IdCecha"].ToString() + ">";
+					myNazwyCech+=", " + myCechaKh[j]["ckh_Nazwa"].ToString();
 				}
-				myArray[6] = myCechy2.TrimStart(',').TrimStart();
-				myArray[9] = myCechy.TrimStart();
+				myArray[6] = myNazwyCech.TrimStart(',').TrimStart();
+				myArray[9] = myIdCech.TrimStart();
 				
 				myTableView.Table.Rows.Add(myArray);
 			}
