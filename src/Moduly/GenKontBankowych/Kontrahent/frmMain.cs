@@ -88,8 +88,7 @@ namespace GeneratorKontBankowych
 		public frmMain(ADODB.Connection con)
 		{
 			InitializeComponent();
-			string l_Con = "";
-			l_Con = con.ConnectionString;
+			string l_Con = con.ConnectionString;
 			if (!l_Con[l_Con.Length-1].Equals(';'))
 				l_Con+=";";
 			l_Con+="Connection Timeout=100;Current Language=Polish;";
@@ -1076,7 +1075,7 @@ namespace GeneratorKontBankowych
 						myFilterStr+= " AND ((w_IdGrupy = -1)";
 						for (int i = 0; i < myArray.Length; i++)
 						{
-							myFilterStr+= " OR (w_IdGrupy = " + myArray[i].ToString().Trim() + ")";
+							myFilterStr+= " OR (w_IdGrupy = " + myArray[i].Trim() + ")";
 						}
 						myFilterStr+= ")";
 					}
@@ -1106,7 +1105,7 @@ namespace GeneratorKontBankowych
 						myFilterStr+= " AND ((w_IdCechy LIKE '<>')";
 						for (int i = 0; i < myArray.Length; i++)
 						{
-							myFilterStr+= " OR (w_IdCechy LIKE '%" + myArray[i].ToString().Trim() + "%')";
+							myFilterStr+= " OR (w_IdCechy LIKE '%" + myArray[i].Trim() + "%')";
 						}
 						myFilterStr+= ")";
 					}
@@ -1250,7 +1249,7 @@ namespace GeneratorKontBankowych
 				if (myReg != null)
 				{
 					myReg.SetValue("State", (int)this.WindowState);
-					if ((int)this.WindowState == (int)FormWindowState.Normal)
+					if (this.WindowState == FormWindowState.Normal)
 					{
 						myReg.SetValue("X", this.Left);
 						myReg.SetValue("Y", this.Top);
