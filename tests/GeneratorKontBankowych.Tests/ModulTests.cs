@@ -135,6 +135,7 @@ namespace GenKontBankowych.Tests
 				
 				Click(form, "MnDeleteFilterClick");
 				Assert.Equal("1005 ALFA DELTA GAMMA", Listed(form));
+				Assert.Equal(0, form.BindingContext[Grid(form).dataView].Position);
 				Assert.True(Menu(form, "mnDeleteFilter").Checked);
 				
 				Ui.Answer(() => Click(form, "MnFilterClick"), dialog =>

@@ -1117,6 +1117,7 @@ namespace GeneratorKontBankowych
 			}
 			
 			this.myResultGrid.dataView.RowFilter = myFilterStr;
+			((System.Windows.Forms.CurrencyManager)this.BindingContext[this.myResultGrid.dataView]).Refresh();
 			this.tslCounter.Text = "Ilość pozycji: " + this.myResultGrid.dataView.Count.ToString() + "/" + this.myResultGrid.dataView.Table.Rows.Count.ToString();
 			this.Refresh();
 		}
